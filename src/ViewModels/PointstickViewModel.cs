@@ -5,6 +5,7 @@ using DalsaTor.PointstickViews;
 using Torritix.Framework.Library.Commands;
 using Torritix.Framework.Library.Domain;
 using Torritix.Framework.Library.Utility;
+using Localization = Torritix.Framework.Library.Utility.Localization;
 using System.Windows;
 using System;
 using System.Windows.Controls;

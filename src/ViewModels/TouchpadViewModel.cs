@@ -10,6 +10,7 @@ using Torritix.Framework.Library.Commands;
 using Torritix.Framework.Library.Domain;
 using Torritix.Framework.Library.ViewModels;
 using Torritix.Framework.Library.Utility;
+using Localization = Torritix.Framework.Library.Utility.Localization;
 
 namespace DalsaTor.ViewModels
 {

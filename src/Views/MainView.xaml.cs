@@ -5,7 +5,6 @@ using Torritix.Framework.Library.Utility.DWMHelper;
 using DalsaTor.ViewModels;
 using Microsoft.Win32;
 using TPSettingsNS;
-using Registry_Access;
 
 namespace DalsaTor.Views
 {
