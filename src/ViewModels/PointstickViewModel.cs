@@ -577,22 +577,22 @@ namespace DalsaTor.ViewModels
                     {
                         case ((int)ClickActionType.Click):
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[0];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[0];
                             break;
                         }
                         case ((int)ClickActionType.ShortcutMenu):
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[1];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[1];
                             break;
                         }
                         case ((int)ClickActionType.MiddleButtonClick):
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[2];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[2];
                             break;
                         }
                         case ((int)ClickActionType.DoubleClick):
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[3];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[3];
                             break;
                         }
                         case ((int)ClickActionType.Run):
@@ -600,9 +600,14 @@ namespace DalsaTor.ViewModels
                             m_strMiddleButtonPath = TPSettings.ButtonSettings.Stick.strMiddleButtonExePath;
                             break;
                         }
+                        case ((int)ClickActionType.StickScroll):
+                        {
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[6];
+                            break;
+                        }
                         default:
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[5];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[5];
                             break;
                         }
                     }
@@ -626,6 +631,12 @@ namespace DalsaTor.ViewModels
                     if (PointerSpeed != TPSettings.PointingStickSettings.nPointerSpeed)
                     {
                         PointerSpeed = TPSettings.PointingStickSettings.nPointerSpeed;
+                        IsSaveEnabled = true;
+                    }
+
+                    if (TappingSpeed != TPSettings.PointingStickSettings.nTappingSpeed)
+                    {
+                        TappingSpeed = TPSettings.PointingStickSettings.nTappingSpeed;
                         IsSaveEnabled = true;
                     }
                     break;
@@ -728,32 +739,37 @@ namespace DalsaTor.ViewModels
                     {
                         case ((int)ClickActionType.Click):
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[0];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[0];
                             break;
                         }
                         case ((int)ClickActionType.ShortcutMenu):
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[1];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[1];
                             break;
                         }
                         case ((int)ClickActionType.MiddleButtonClick):
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[2];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[2];
                             break;
                         }
                         case ((int)ClickActionType.DoubleClick):
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[3];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[3];
                             break;
                         }
                         case ((int)ClickActionType.Run):
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[4];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[4];
+                            break;
+                        }
+                        case ((int)ClickActionType.StickScroll):
+                        {
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[6];
                             break;
                         }
                         default:
                         {
-                            SelectedMiddleButtonItem = ClickActionSelections[5];
+                            SelectedMiddleButtonItem = MiddleButtonClickActions[5];
                             break;
                         }
                     }
@@ -847,7 +863,7 @@ namespace DalsaTor.ViewModels
                 catch (Exception)
                 {
                     m_strMiddleButtonPath = "";
-                    SelectedMiddleButtonItem = ClickActionSelections[2];
+                    SelectedMiddleButtonItem = MiddleButtonClickActions[2];
                 }
 	        }
             IsSaveEnabled = true;
