@@ -30,7 +30,11 @@ namespace DalsaTor.PointstickViews
 
 		private void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
+			if (_viewModel != null)
+				_viewModel.TransitionSubScreen -= OnTransitionSubScreen;
 			_viewModel = (PointstickViewModel)DataContext;
+			if (_viewModel == null)
+				return;
 			_viewModel.TransitionSubScreen += OnTransitionSubScreen;
 			_transition.Content = _pageLoader.CacheVisual(_viewModel.CurrentView);
 		}

@@ -33,13 +33,17 @@ namespace DalsaTor.TouchpadViews
 		}
 
 		/// <summary>
-		/// Assumes the data context is always a TouchpadViewModel; any other type throws here. The
-		/// view model's sub screen event is subscribed on every data context change and never
-		/// unsubscribed.
+		/// Assumes the data context is a TouchpadViewModel or null; any other type throws here. The
+		/// sub screen event moves from the old view model to the new one, and a null data context
+		/// leaves the page shown as it is.
 		/// </summary>
 		private void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
+			if (_viewModel != null)
+				_viewModel.TransitionSubScreen -= OnTransitionSubScreen;
 			_viewModel = (TouchpadViewModel)DataContext;
+			if (_viewModel == null)
+				return;
 			_viewModel.TransitionSubScreen += OnTransitionSubScreen;
 			_transition.Content = _pageLoader.CacheVisual(_viewModel.CurrentView);
 		}

@@ -501,7 +501,8 @@ namespace DalsaTor.ViewModels
 
                     // Each pending path is cleared first and only refilled when the stored
                     // assignment is Run. A program picked and then cancelled is therefore not
-                    // kept.
+                    // kept. A stored Run is selected again only when the selection moved off it,
+                    // since setting Run opens the file dialog on the restored path.
                     m_strLeftButtonPath = "";
                     switch (TPSettings.ButtonSettings.Stick.nLeftButtonAssignment)
                     {
@@ -528,6 +529,8 @@ namespace DalsaTor.ViewModels
                         case ((int)ClickActionType.Run):
                         {
                             m_strLeftButtonPath = TPSettings.ButtonSettings.Stick.strLeftButtonExePath;
+                            if (SelectedLeftButtonItem != ClickActionSelections[4])
+                                SelectedLeftButtonItem = ClickActionSelections[4];
                             break;
                         }
                         default:
@@ -563,6 +566,8 @@ namespace DalsaTor.ViewModels
                         case ((int)ClickActionType.Run):
                         {
                             m_strRightButtonPath = TPSettings.ButtonSettings.Stick.strRightButtonExePath;
+                            if (SelectedRightButtonItem != ClickActionSelections[4])
+                                SelectedRightButtonItem = ClickActionSelections[4];
                             break;
                         }
                         default:
@@ -598,6 +603,8 @@ namespace DalsaTor.ViewModels
                         case ((int)ClickActionType.Run):
                         {
                             m_strMiddleButtonPath = TPSettings.ButtonSettings.Stick.strMiddleButtonExePath;
+                            if (SelectedMiddleButtonItem != MiddleButtonClickActions[4])
+                                SelectedMiddleButtonItem = MiddleButtonClickActions[4];
                             break;
                         }
                         case ((int)ClickActionType.StickScroll):
@@ -953,7 +960,6 @@ namespace DalsaTor.ViewModels
                     // If opening or reading the dialog throws, the pending path is dropped and the
                     // selection moves to DoNothing, so no Run choice is left without a program.
                     m_strLeftButtonPath = "";
-                    SelectedLeftButtonItem.ActionType = DalsaTor.Domain.ClickActionType.DoNothing;
                     SelectedLeftButtonItem = ClickActionSelections[5];
                 }
 	        }

@@ -1984,11 +1984,12 @@ namespace DalsaTor.ViewModels
                         case 4: SelectedLeftButtonItem = ClickActionSelections[1]; break;
                         case 14: SelectedLeftButtonItem = ClickActionSelections[2]; break;
                         case 9: SelectedLeftButtonItem = ClickActionSelections[3]; break;
-                        // For a saved Run assignment, only the path is restored and the selection
-                        // is left as it is. This avoids setting Run, which would open the file
-                        // picker.
+                        // For a saved Run assignment, the path is restored and Run is selected
+                        // again only when the selection moved off it, since setting Run opens the
+                        // file picker on the restored path.
                         case 27: 
                             m_strLeftButtonPath = TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strLeftButtonExePath; 
+                            if (SelectedLeftButtonItem != ClickActionSelections[4]) SelectedLeftButtonItem = ClickActionSelections[4];
                             break;
                         default: SelectedLeftButtonItem = ClickActionSelections[5]; break;
                     }
@@ -2001,6 +2002,7 @@ namespace DalsaTor.ViewModels
                         case 9: SelectedRightButtonItem = ClickActionSelections[3]; break;
                         case 27: 
                             m_strRightButtonPath = TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strRightButtonExePath; 
+                            if (SelectedRightButtonItem != ClickActionSelections[4]) SelectedRightButtonItem = ClickActionSelections[4];
                             break;
                         default: SelectedRightButtonItem = ClickActionSelections[5]; break;
                     }
@@ -2013,6 +2015,7 @@ namespace DalsaTor.ViewModels
                         case 9: SelectedMiddleButtonItem = ClickActionSelections[3]; break;
                         case 27: 
                             m_strMiddleButtonPath = TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strMiddleButtonExePath; 
+                            if (SelectedMiddleButtonItem != ClickActionSelections[4]) SelectedMiddleButtonItem = ClickActionSelections[4];
                             break;
                         default: SelectedMiddleButtonItem = ClickActionSelections[5]; break;
                     }
@@ -2088,7 +2091,7 @@ namespace DalsaTor.ViewModels
         private void Default()
         {
             // Default changes only the view-model values of the active page. Nothing reaches the
-            // driver until Save, except the gesture path cleared below.
+            // driver until Save.
             switch (m_CurrentPageView)
             {
                 case WindowTabEnum.ButtonsView:
@@ -2133,9 +2136,6 @@ namespace DalsaTor.ViewModels
 
                 case WindowTabEnum.GesturesView:
                     m_str3FingerPressPath = "";
-                    // This writes to the driver settings object directly, before Save, so Cancel
-                    // afterwards finds an empty saved path.
-                    TPSettingsNS.TPSettings.GestureSettings.str3FingerPressExePathString = "";
                     switch (TPSettingsNS.TPSettings.GestureSettingsDefaults.n3FingerPressAssignment)
                     {
                         // Unknown default codes map to MinimizeAll, the same as the Save fallback.
