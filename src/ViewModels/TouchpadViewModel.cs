@@ -1037,11 +1037,11 @@ namespace DalsaTor.ViewModels
             switch (TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nLeftButtonAssignment)
             {
                 // Any unrecognised driver code falls to DoNothing (index 5).
-                case 5: SelectedLeftButtonItem = ClickActionSelections[0]; break;
-                case 4: SelectedLeftButtonItem = ClickActionSelections[1]; break;
-                case 14: SelectedLeftButtonItem = ClickActionSelections[2]; break;
-                case 9: SelectedLeftButtonItem = ClickActionSelections[3]; break;
-                case 27: SelectedLeftButtonItem = ClickActionSelections[4]; break;
+                case (int)ClickActionType.Click: SelectedLeftButtonItem = ClickActionSelections[0]; break;
+                case (int)ClickActionType.ShortcutMenu: SelectedLeftButtonItem = ClickActionSelections[1]; break;
+                case (int)ClickActionType.MiddleButtonClick: SelectedLeftButtonItem = ClickActionSelections[2]; break;
+                case (int)ClickActionType.DoubleClick: SelectedLeftButtonItem = ClickActionSelections[3]; break;
+                case (int)ClickActionType.Run: SelectedLeftButtonItem = ClickActionSelections[4]; break;
                 default: SelectedLeftButtonItem = ClickActionSelections[5]; break;
             }
             // This is a provisional value. The switch below replaces it in every case, including
@@ -1049,20 +1049,20 @@ namespace DalsaTor.ViewModels
             SelectedMiddleButtonItem = ClickActionSelections[2];
             switch (TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nRightButtonAssignment)
             {
-                case 5: SelectedRightButtonItem = ClickActionSelections[0]; break;
-                case 4: SelectedRightButtonItem = ClickActionSelections[1]; break;
-                case 14: SelectedRightButtonItem = ClickActionSelections[2]; break;
-                case 9: SelectedRightButtonItem = ClickActionSelections[3]; break;
-                case 27: SelectedRightButtonItem = ClickActionSelections[4]; break;
+                case (int)ClickActionType.Click: SelectedRightButtonItem = ClickActionSelections[0]; break;
+                case (int)ClickActionType.ShortcutMenu: SelectedRightButtonItem = ClickActionSelections[1]; break;
+                case (int)ClickActionType.MiddleButtonClick: SelectedRightButtonItem = ClickActionSelections[2]; break;
+                case (int)ClickActionType.DoubleClick: SelectedRightButtonItem = ClickActionSelections[3]; break;
+                case (int)ClickActionType.Run: SelectedRightButtonItem = ClickActionSelections[4]; break;
                 default: SelectedRightButtonItem = ClickActionSelections[5]; break;
             }
             switch (TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nMiddleButtonAssignment)
             {
-                case 5: SelectedMiddleButtonItem = ClickActionSelections[0]; break;
-                case 4: SelectedMiddleButtonItem = ClickActionSelections[1]; break;
-                case 14: SelectedMiddleButtonItem = ClickActionSelections[2]; break;
-                case 9: SelectedMiddleButtonItem = ClickActionSelections[3]; break;
-                case 27: SelectedMiddleButtonItem = ClickActionSelections[4]; break;
+                case (int)ClickActionType.Click: SelectedMiddleButtonItem = ClickActionSelections[0]; break;
+                case (int)ClickActionType.ShortcutMenu: SelectedMiddleButtonItem = ClickActionSelections[1]; break;
+                case (int)ClickActionType.MiddleButtonClick: SelectedMiddleButtonItem = ClickActionSelections[2]; break;
+                case (int)ClickActionType.DoubleClick: SelectedMiddleButtonItem = ClickActionSelections[3]; break;
+                case (int)ClickActionType.Run: SelectedMiddleButtonItem = ClickActionSelections[4]; break;
                 default: SelectedMiddleButtonItem = ClickActionSelections[5]; break;
             }
 
@@ -1084,12 +1084,12 @@ namespace DalsaTor.ViewModels
             {
                 // Codes 7, 8, 9, 11 and 10 map to indexes 0 to 4. Code 6, and any unknown code,
                 // selects Run at index 5.
-                case 7: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[0]; break;
-                case 8: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[1]; break;
-                case 9: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[2]; break;
-                case 11: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[3]; break;
-                case 10: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[4]; break;
-                case 6:
+                case (int)LaunchActionType.MinimizeAll: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[0]; break;
+                case (int)LaunchActionType.BlankScreen: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[1]; break;
+                case (int)LaunchActionType.LockComputer: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[2]; break;
+                case (int)LaunchActionType.DefaultWeb: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[3]; break;
+                case (int)LaunchActionType.DefaultMail: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[4]; break;
+                case (int)LaunchActionType.Run:
                 default: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[5]; break;
             }
 
@@ -1108,9 +1108,9 @@ namespace DalsaTor.ViewModels
             switch (TPSettingsNS.TPSettings.ScrollSettings.nScrollZoneWidth.Horizontal)
             {
                 // Any width other than 50 or 75 shows as Wide.
-                case 50: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[0]; break;
-                case 75: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[1]; break;
-                case 100:
+                case (int)ScrollZoneSizeType.Narrow: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[0]; break;
+                case (int)ScrollZoneSizeType.Normal: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[1]; break;
+                case (int)ScrollZoneSizeType.Wide:
                 default: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[2]; break;
             }
 
@@ -1683,14 +1683,14 @@ namespace DalsaTor.ViewModels
             switch (m_CurrentPageView)
             {
                 case WindowTabEnum.ButtonsView:
-                    // The enum value is the driver code. 27 is Run for buttons.
+                    // The enum value is the driver code.
                     actionType = (int)SelectedLeftButtonItem.ActionType;
                     if (actionType != TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nLeftButtonAssignment || 
-                        (actionType == 27 && m_strLeftButtonPath != TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strLeftButtonExePath))
+                        (actionType == (int)ClickActionType.Run && m_strLeftButtonPath != TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strLeftButtonExePath))
                     {
                         TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nLeftButtonAssignment = actionType;
                         // if "Run" action is called, need to make sure the path string is saved.
-                        if (actionType == 27)
+                        if (actionType == (int)ClickActionType.Run)
                         {
                             // A Run choice with no existing file is not stored. The button reverts
                             // to the driver default and the UI follows.
@@ -1705,26 +1705,25 @@ namespace DalsaTor.ViewModels
                                 // Update the UI
                                 switch (TPSettingsNS.TPSettings.ButtonSettingsDefaults.Touchpad.nLeftButtonAssignment)
                                 {
-                                    case 5: SelectedLeftButtonItem = ClickActionSelections[0]; break;
-                                    case 4: SelectedLeftButtonItem = ClickActionSelections[1]; break;
-                                    case 14: SelectedLeftButtonItem = ClickActionSelections[2]; break;
-                                    case 9: SelectedLeftButtonItem = ClickActionSelections[3]; break;
-                                    case 27: SelectedLeftButtonItem = ClickActionSelections[4]; break;
+                                    case (int)ClickActionType.Click: SelectedLeftButtonItem = ClickActionSelections[0]; break;
+                                    case (int)ClickActionType.ShortcutMenu: SelectedLeftButtonItem = ClickActionSelections[1]; break;
+                                    case (int)ClickActionType.MiddleButtonClick: SelectedLeftButtonItem = ClickActionSelections[2]; break;
+                                    case (int)ClickActionType.DoubleClick: SelectedLeftButtonItem = ClickActionSelections[3]; break;
+                                    case (int)ClickActionType.Run: SelectedLeftButtonItem = ClickActionSelections[4]; break;
                                     default: SelectedLeftButtonItem = ClickActionSelections[5]; break;
                                 }
                             }
                         }
-                        // The argument picks the button: 0 left, 1 right, 2 middle.
-                        TPSettingsNS.TPSettings.ButtonSettings.SetButtonAssignments(0);
+                        TPSettingsNS.TPSettings.ButtonSettings.SetButtonAssignments((int)TPSettingsNS.BUTTON_LOCATION.LEFT);
                     }
 
                     actionType = (int)SelectedRightButtonItem.ActionType;
                     if (actionType != TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nRightButtonAssignment ||
-                        (actionType == 27 && m_strRightButtonPath != TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strRightButtonExePath))
+                        (actionType == (int)ClickActionType.Run && m_strRightButtonPath != TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strRightButtonExePath))
                     {
                         TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nRightButtonAssignment = actionType;
                         // if "Run" action is called, need to make sure the path string is saved.
-                        if (actionType == 27) //corresponds to 27 for "Run" action
+                        if (actionType == (int)ClickActionType.Run)
                         {
                             if (File.Exists(m_strRightButtonPath))
                                 TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strRightButtonExePath = m_strRightButtonPath;
@@ -1737,25 +1736,25 @@ namespace DalsaTor.ViewModels
                                 // Update the UI
                                 switch (TPSettingsNS.TPSettings.ButtonSettingsDefaults.Touchpad.nRightButtonAssignment)
                                 {
-                                    case 5: SelectedRightButtonItem = ClickActionSelections[0]; break;
-                                    case 4: SelectedRightButtonItem = ClickActionSelections[1]; break;
-                                    case 14: SelectedRightButtonItem = ClickActionSelections[2]; break;
-                                    case 9: SelectedRightButtonItem = ClickActionSelections[3]; break;
-                                    case 27: SelectedRightButtonItem = ClickActionSelections[4]; break;
+                                    case (int)ClickActionType.Click: SelectedRightButtonItem = ClickActionSelections[0]; break;
+                                    case (int)ClickActionType.ShortcutMenu: SelectedRightButtonItem = ClickActionSelections[1]; break;
+                                    case (int)ClickActionType.MiddleButtonClick: SelectedRightButtonItem = ClickActionSelections[2]; break;
+                                    case (int)ClickActionType.DoubleClick: SelectedRightButtonItem = ClickActionSelections[3]; break;
+                                    case (int)ClickActionType.Run: SelectedRightButtonItem = ClickActionSelections[4]; break;
                                     default: SelectedRightButtonItem = ClickActionSelections[5]; break;
                                 }
                             }
                         }
-                        TPSettingsNS.TPSettings.ButtonSettings.SetButtonAssignments(1);
+                        TPSettingsNS.TPSettings.ButtonSettings.SetButtonAssignments((int)TPSettingsNS.BUTTON_LOCATION.RIGHT);
                     }
 
                     actionType = (int)SelectedMiddleButtonItem.ActionType;
                     if (actionType != TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nMiddleButtonAssignment ||
-                        (actionType == 27 && m_strMiddleButtonPath != TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strMiddleButtonExePath))
+                        (actionType == (int)ClickActionType.Run && m_strMiddleButtonPath != TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strMiddleButtonExePath))
                     {
                         TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nMiddleButtonAssignment = actionType;
                         // if "Run" action is called, need to make sure the path string is saved.
-                        if (actionType == 27) //corresponds to 27 for "Run" action
+                        if (actionType == (int)ClickActionType.Run)
                         {
                             if (File.Exists(m_strMiddleButtonPath))
                                 TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strMiddleButtonExePath = m_strMiddleButtonPath;
@@ -1768,16 +1767,16 @@ namespace DalsaTor.ViewModels
                                 // Update the UI
                                 switch (TPSettingsNS.TPSettings.ButtonSettingsDefaults.Touchpad.nMiddleButtonAssignment)
                                 {
-                                    case 5: SelectedMiddleButtonItem = ClickActionSelections[0]; break;
-                                    case 4: SelectedMiddleButtonItem = ClickActionSelections[1]; break;
-                                    case 14: SelectedMiddleButtonItem = ClickActionSelections[2]; break;
-                                    case 9: SelectedMiddleButtonItem = ClickActionSelections[3]; break;
-                                    case 27: SelectedMiddleButtonItem = ClickActionSelections[4]; break;
+                                    case (int)ClickActionType.Click: SelectedMiddleButtonItem = ClickActionSelections[0]; break;
+                                    case (int)ClickActionType.ShortcutMenu: SelectedMiddleButtonItem = ClickActionSelections[1]; break;
+                                    case (int)ClickActionType.MiddleButtonClick: SelectedMiddleButtonItem = ClickActionSelections[2]; break;
+                                    case (int)ClickActionType.DoubleClick: SelectedMiddleButtonItem = ClickActionSelections[3]; break;
+                                    case (int)ClickActionType.Run: SelectedMiddleButtonItem = ClickActionSelections[4]; break;
                                     default: SelectedMiddleButtonItem = ClickActionSelections[5]; break;
                                 }
                             }
                         }
-                        TPSettingsNS.TPSettings.ButtonSettings.SetButtonAssignments(2);
+                        TPSettingsNS.TPSettings.ButtonSettings.SetButtonAssignments((int)TPSettingsNS.BUTTON_LOCATION.MIDDLE);
                     }
 
                     // The slider double is compared with the stored int. A fractional value always
@@ -1837,11 +1836,11 @@ namespace DalsaTor.ViewModels
                     }
                     actionType = (int)SelectedMultiFingerGestureQuickLaunchItem.ActionType;
                     if (actionType != TPSettingsNS.TPSettings.GestureSettings.n3FingerPressAssignment ||
-                        (actionType == 6 && m_str3FingerPressPath != TPSettingsNS.TPSettings.GestureSettings.str3FingerPressExePathString))
+                        (actionType == (int)LaunchActionType.Run && m_str3FingerPressPath != TPSettingsNS.TPSettings.GestureSettings.str3FingerPressExePathString))
                     {
                         TPSettingsNS.TPSettings.GestureSettings.n3FingerPressAssignment = actionType;
                         // if "Run" action is called, need to make sure the path string is saved.
-                        if (actionType == 6) //6corresponds to "Run" action
+                        if (actionType == (int)LaunchActionType.Run)
                         {
                             if (File.Exists(m_str3FingerPressPath)) // File is found. Save to driver.
                             {
@@ -1856,11 +1855,11 @@ namespace DalsaTor.ViewModels
                                 // Update the UI
                                 switch (TPSettingsNS.TPSettings.GestureSettingsDefaults.n3FingerPressAssignment)
                                 {
-                                    case 8: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[1]; break;
-                                    case 9: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[2]; break;
-                                    case 11: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[3]; break;
-                                    case 10: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[4]; break;
-                                    case 6: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[5]; break;
+                                    case (int)LaunchActionType.BlankScreen: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[1]; break;
+                                    case (int)LaunchActionType.LockComputer: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[2]; break;
+                                    case (int)LaunchActionType.DefaultWeb: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[3]; break;
+                                    case (int)LaunchActionType.DefaultMail: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[4]; break;
+                                    case (int)LaunchActionType.Run: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[5]; break;
                                     default: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[0]; break;
                                 }
                             }
@@ -1980,14 +1979,14 @@ namespace DalsaTor.ViewModels
                     m_strLeftButtonPath = "";
                     switch (TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nLeftButtonAssignment)
                     {
-                        case 5: SelectedLeftButtonItem = ClickActionSelections[0]; break;
-                        case 4: SelectedLeftButtonItem = ClickActionSelections[1]; break;
-                        case 14: SelectedLeftButtonItem = ClickActionSelections[2]; break;
-                        case 9: SelectedLeftButtonItem = ClickActionSelections[3]; break;
+                        case (int)ClickActionType.Click: SelectedLeftButtonItem = ClickActionSelections[0]; break;
+                        case (int)ClickActionType.ShortcutMenu: SelectedLeftButtonItem = ClickActionSelections[1]; break;
+                        case (int)ClickActionType.MiddleButtonClick: SelectedLeftButtonItem = ClickActionSelections[2]; break;
+                        case (int)ClickActionType.DoubleClick: SelectedLeftButtonItem = ClickActionSelections[3]; break;
                         // For a saved Run assignment, the path is restored and Run is selected
                         // again only when the selection moved off it, since setting Run opens the
                         // file picker on the restored path.
-                        case 27: 
+                        case (int)ClickActionType.Run:
                             m_strLeftButtonPath = TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strLeftButtonExePath; 
                             if (SelectedLeftButtonItem != ClickActionSelections[4]) SelectedLeftButtonItem = ClickActionSelections[4];
                             break;
@@ -1996,11 +1995,11 @@ namespace DalsaTor.ViewModels
                     m_strRightButtonPath = "";
                     switch (TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nRightButtonAssignment)
                     {
-                        case 5: SelectedRightButtonItem = ClickActionSelections[0]; break;
-                        case 4: SelectedRightButtonItem = ClickActionSelections[1]; break;
-                        case 14: SelectedRightButtonItem = ClickActionSelections[2]; break;
-                        case 9: SelectedRightButtonItem = ClickActionSelections[3]; break;
-                        case 27: 
+                        case (int)ClickActionType.Click: SelectedRightButtonItem = ClickActionSelections[0]; break;
+                        case (int)ClickActionType.ShortcutMenu: SelectedRightButtonItem = ClickActionSelections[1]; break;
+                        case (int)ClickActionType.MiddleButtonClick: SelectedRightButtonItem = ClickActionSelections[2]; break;
+                        case (int)ClickActionType.DoubleClick: SelectedRightButtonItem = ClickActionSelections[3]; break;
+                        case (int)ClickActionType.Run:
                             m_strRightButtonPath = TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strRightButtonExePath; 
                             if (SelectedRightButtonItem != ClickActionSelections[4]) SelectedRightButtonItem = ClickActionSelections[4];
                             break;
@@ -2009,11 +2008,11 @@ namespace DalsaTor.ViewModels
                     m_strMiddleButtonPath = "";
                     switch (TPSettingsNS.TPSettings.ButtonSettings.Touchpad.nMiddleButtonAssignment)
                     {
-                        case 5: SelectedMiddleButtonItem = ClickActionSelections[0]; break;
-                        case 4: SelectedMiddleButtonItem = ClickActionSelections[1]; break;
-                        case 14: SelectedMiddleButtonItem = ClickActionSelections[2]; break;
-                        case 9: SelectedMiddleButtonItem = ClickActionSelections[3]; break;
-                        case 27: 
+                        case (int)ClickActionType.Click: SelectedMiddleButtonItem = ClickActionSelections[0]; break;
+                        case (int)ClickActionType.ShortcutMenu: SelectedMiddleButtonItem = ClickActionSelections[1]; break;
+                        case (int)ClickActionType.MiddleButtonClick: SelectedMiddleButtonItem = ClickActionSelections[2]; break;
+                        case (int)ClickActionType.DoubleClick: SelectedMiddleButtonItem = ClickActionSelections[3]; break;
+                        case (int)ClickActionType.Run:
                             m_strMiddleButtonPath = TPSettingsNS.TPSettings.ButtonSettings.Touchpad.strMiddleButtonExePath; 
                             if (SelectedMiddleButtonItem != ClickActionSelections[4]) SelectedMiddleButtonItem = ClickActionSelections[4];
                             break;
@@ -2029,14 +2028,14 @@ namespace DalsaTor.ViewModels
                     m_str3FingerPressPath = "";
                     switch (TPSettingsNS.TPSettings.GestureSettings.n3FingerPressAssignment)
                     {
-                        case 7: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[0]; break;
-                        case 8: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[1]; break;
-                        case 9: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[2]; break;
-                        case 11: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[3]; break;
-                        case 10: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[4]; break;
+                        case (int)LaunchActionType.MinimizeAll: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[0]; break;
+                        case (int)LaunchActionType.BlankScreen: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[1]; break;
+                        case (int)LaunchActionType.LockComputer: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[2]; break;
+                        case (int)LaunchActionType.DefaultWeb: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[3]; break;
+                        case (int)LaunchActionType.DefaultMail: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[4]; break;
                         // Setting the Run item here opens the file picker through its change
                         // handler. The path restored on the next line is the saved one.
-                        case 6:
+                        case (int)LaunchActionType.Run:
                         default: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[5]; 
                             m_str3FingerPressPath = TPSettingsNS.TPSettings.GestureSettings.str3FingerPressExePathString; 
                             break;
@@ -2060,9 +2059,9 @@ namespace DalsaTor.ViewModels
                     // Widths other than 50, 75 and 100 leave the current selection unchanged.
                     switch (TPSettingsNS.TPSettings.ScrollSettings.nScrollZoneWidth.Horizontal)
                     {
-                        case 50: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[0]; break;
-                        case 75: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[1]; break;
-                        case 100: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[2]; break;
+                        case (int)ScrollZoneSizeType.Narrow: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[0]; break;
+                        case (int)ScrollZoneSizeType.Normal: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[1]; break;
+                        case (int)ScrollZoneSizeType.Wide: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[2]; break;
                     }
                     break;
 
@@ -2098,34 +2097,34 @@ namespace DalsaTor.ViewModels
                     m_strLeftButtonPath = "";
                     switch (TPSettingsNS.TPSettings.ButtonSettingsDefaults.Touchpad.nLeftButtonAssignment)
                     {
-                        case 5: SelectedLeftButtonItem = ClickActionSelections[0]; break;
-                        case 4: SelectedLeftButtonItem = ClickActionSelections[1]; break;
-                        case 14: SelectedLeftButtonItem = ClickActionSelections[2]; break;
-                        case 9: SelectedLeftButtonItem = ClickActionSelections[3]; break;
+                        case (int)ClickActionType.Click: SelectedLeftButtonItem = ClickActionSelections[0]; break;
+                        case (int)ClickActionType.ShortcutMenu: SelectedLeftButtonItem = ClickActionSelections[1]; break;
+                        case (int)ClickActionType.MiddleButtonClick: SelectedLeftButtonItem = ClickActionSelections[2]; break;
+                        case (int)ClickActionType.DoubleClick: SelectedLeftButtonItem = ClickActionSelections[3]; break;
                         // If a default is Run, setting it opens the file picker.
-                        case 27: SelectedLeftButtonItem = ClickActionSelections[4]; break;
+                        case (int)ClickActionType.Run: SelectedLeftButtonItem = ClickActionSelections[4]; break;
                         default: SelectedLeftButtonItem = ClickActionSelections[5]; break;
                     }
 
                     m_strRightButtonPath = "";
                     switch (TPSettingsNS.TPSettings.ButtonSettingsDefaults.Touchpad.nRightButtonAssignment)
                     {
-                        case 5: SelectedRightButtonItem = ClickActionSelections[0]; break;
-                        case 4: SelectedRightButtonItem = ClickActionSelections[1]; break;
-                        case 14: SelectedRightButtonItem = ClickActionSelections[2]; break;
-                        case 9: SelectedRightButtonItem = ClickActionSelections[3]; break;
-                        case 27: SelectedRightButtonItem = ClickActionSelections[4]; break;
+                        case (int)ClickActionType.Click: SelectedRightButtonItem = ClickActionSelections[0]; break;
+                        case (int)ClickActionType.ShortcutMenu: SelectedRightButtonItem = ClickActionSelections[1]; break;
+                        case (int)ClickActionType.MiddleButtonClick: SelectedRightButtonItem = ClickActionSelections[2]; break;
+                        case (int)ClickActionType.DoubleClick: SelectedRightButtonItem = ClickActionSelections[3]; break;
+                        case (int)ClickActionType.Run: SelectedRightButtonItem = ClickActionSelections[4]; break;
                         default: SelectedRightButtonItem = ClickActionSelections[5]; break;
                     }
 
                     m_strMiddleButtonPath = "";
                     switch (TPSettingsNS.TPSettings.ButtonSettingsDefaults.Touchpad.nMiddleButtonAssignment)
                     {
-                        case 5: SelectedMiddleButtonItem = ClickActionSelections[0]; break;
-                        case 4: SelectedMiddleButtonItem = ClickActionSelections[1]; break;
-                        case 14: SelectedMiddleButtonItem = ClickActionSelections[2]; break;
-                        case 9: SelectedMiddleButtonItem = ClickActionSelections[3]; break;
-                        case 27: SelectedMiddleButtonItem = ClickActionSelections[4]; break;
+                        case (int)ClickActionType.Click: SelectedMiddleButtonItem = ClickActionSelections[0]; break;
+                        case (int)ClickActionType.ShortcutMenu: SelectedMiddleButtonItem = ClickActionSelections[1]; break;
+                        case (int)ClickActionType.MiddleButtonClick: SelectedMiddleButtonItem = ClickActionSelections[2]; break;
+                        case (int)ClickActionType.DoubleClick: SelectedMiddleButtonItem = ClickActionSelections[3]; break;
+                        case (int)ClickActionType.Run: SelectedMiddleButtonItem = ClickActionSelections[4]; break;
                         default: SelectedMiddleButtonItem = ClickActionSelections[5]; break;
                     }
 
@@ -2139,11 +2138,11 @@ namespace DalsaTor.ViewModels
                     switch (TPSettingsNS.TPSettings.GestureSettingsDefaults.n3FingerPressAssignment)
                     {
                         // Unknown default codes map to MinimizeAll, the same as the Save fallback.
-                        case 8: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[1]; break;
-                        case 9: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[2]; break;
-                        case 11: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[3]; break;
-                        case 10: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[4]; break;
-                        case 6: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[5]; break;
+                        case (int)LaunchActionType.BlankScreen: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[1]; break;
+                        case (int)LaunchActionType.LockComputer: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[2]; break;
+                        case (int)LaunchActionType.DefaultWeb: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[3]; break;
+                        case (int)LaunchActionType.DefaultMail: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[4]; break;
+                        case (int)LaunchActionType.Run: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[5]; break;
                         default: SelectedMultiFingerGestureQuickLaunchItem = LaunchActionSelections[0]; break;
                     }
 
@@ -2165,9 +2164,9 @@ namespace DalsaTor.ViewModels
                     // Widths other than 50, 75 and 100 leave the current selection unchanged.
                     switch (TPSettingsNS.TPSettings.ScrollSettingsDefaults.nScrollZoneWidth.Horizontal)
                     {
-                        case 50: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[0]; break;
-                        case 75: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[1]; break;
-                        case 100: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[2]; break;
+                        case (int)ScrollZoneSizeType.Narrow: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[0]; break;
+                        case (int)ScrollZoneSizeType.Normal: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[1]; break;
+                        case (int)ScrollZoneSizeType.Wide: SelectedScrollZoneSizeItem = ScrollZoneSizeSelections[2]; break;
                     }
                     break;
 
