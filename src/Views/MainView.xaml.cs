@@ -110,29 +110,28 @@ namespace DalsaTor.Views
 
 			string progFilesPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles)
 							 + "\\TorritixTPad";
-			string strEnableMultiGest = "";
+			string tpadFolder = "";
 
 			try
 			{
 				// The value names the folder holding TorritixTPad.exe; if it is missing, the
 				// default under Program Files is used.
-				var tmp = apointHandle.GetValue("EnableMultiGesture", progFilesPath);
-				strEnableMultiGest = (string)tmp;
+				tpadFolder = (string)apointHandle.GetValue("EnableMultiGesture", progFilesPath);
 			}
 			catch (Exception)
 			{
 				// A null handle or a non-string value lands here and falls back to the Program
 				// Files folder.
-				strEnableMultiGest = progFilesPath;
+				tpadFolder = progFilesPath;
 			}
 
 			if (apointHandle != null)
 				apointHandle.Close();
 
 			// An empty registry value skips launching the about screen.
-			if (strEnableMultiGest.Length > 0)
+			if (tpadFolder.Length > 0)
 			{
-				System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(strEnableMultiGest
+				System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(tpadFolder
 							 + "\\TorritixTPad.exe")
 				{
 					UseShellExecute = true,
