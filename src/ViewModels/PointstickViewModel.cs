@@ -858,11 +858,10 @@ namespace DalsaTor.ViewModels
                     m_OpenFileDialog.FileName = strFilename;    //Note: Must set the file name first otherwise the initial directory is overridden
                     m_OpenFileDialog.InitialDirectory = strDirectory;
 
-                    bool? result = m_OpenFileDialog.ShowDialog();
                     // ShowDialog returns a nullable bool. Only true means a file was chosen. False
                     // or null keeps the stored path if there is one, and otherwise leaves the
                     // pending path as it was.
-                    if (result == true)
+                    if (m_OpenFileDialog.ShowDialog() == true)
                         m_strMiddleButtonPath = m_OpenFileDialog.FileName;
                     else if (TPSettings.ButtonSettings.Stick.strMiddleButtonExePath.Length > 0)
                         m_strMiddleButtonPath = TPSettings.ButtonSettings.Stick.strMiddleButtonExePath;
@@ -904,8 +903,7 @@ namespace DalsaTor.ViewModels
                     m_OpenFileDialog.FileName = strFilename;    //Note: Must set the file name first otherwise the initial directory is overridden
                     m_OpenFileDialog.InitialDirectory = strDirectory;
 
-                    bool? result = m_OpenFileDialog.ShowDialog();
-                    if (result == true)
+                    if (m_OpenFileDialog.ShowDialog() == true)
                         m_strRightButtonPath = m_OpenFileDialog.FileName;
                     else if (TPSettings.ButtonSettings.Stick.strRightButtonExePath.Length > 0)
                         m_strRightButtonPath = TPSettings.ButtonSettings.Stick.strRightButtonExePath;
@@ -949,8 +947,7 @@ namespace DalsaTor.ViewModels
                     m_OpenFileDialog.FileName = strFilename;    //Note: Must set the file name first otherwise the initial directory is overridden
                     m_OpenFileDialog.InitialDirectory = strDirectory;
 
-                    bool? result = m_OpenFileDialog.ShowDialog();
-                    if (result == true)
+                    if (m_OpenFileDialog.ShowDialog() == true)
                         m_strLeftButtonPath = m_OpenFileDialog.FileName;
                     else if (TPSettings.ButtonSettings.Stick.strLeftButtonExePath.Length > 0)
                         m_strLeftButtonPath = TPSettings.ButtonSettings.Stick.strLeftButtonExePath;
